@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityScript.Lang;
+/// <summary>
+/// Holds the references for one lap row: background image, lap text and time text.
+/// </summary>
+public class UIligneTour : MonoBehaviour
+{
+	public Image ImageBlancheBG;
+	public Text TextTours;
+	public Text TextTempsT;
+}
