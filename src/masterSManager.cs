@@ -543,7 +543,7 @@ public class masterSManager : MonoBehaviour
 			sonGestion.StartRaceMS();
 			
 			
-			camPrin.GetComponent<camera>().distance=2;
+			camPrin.GetComponent<CarcameraScript>().distance=2;
 			camPrin.SetActive(true);
 			ui.textETAPE.enabled=false;
 			

@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Sits on the countdown text. While enabled it counts timer down and shows the whole seconds
+/// left; at 0 it hides the text and disables itself.
+/// </summary>
+public class Countdown : MonoBehaviour {
+
+	public float timer = 5;
+	private Text texte;
+
+	public void Awake () {
+		texte = GetComponent<Text>();
+	}
+
+	public virtual void StartOff () {
+		texte.enabled = false;
+	}
+
+	public void Update () {
+		timer -= Time.deltaTime;
+		if (timer <= 0) {
+			timer = 0;
+			StartOff();
+			enabled = false;
+			return;
+		}
+		texte.enabled = true;
+		texte.text = Mathf.CeilToInt(timer).ToString();
+	}
+}
