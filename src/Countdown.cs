@@ -8,14 +8,9 @@ using UnityEngine.UI;
 public class Countdown : MonoBehaviour {
 
 	public float timer = 5;
-	private Text texte;
-
-	public void Awake () {
-		texte = GetComponent<Text>();
-	}
 
 	public virtual void StartOff () {
-		texte.enabled = false;
+		GetComponent<Text>().enabled = false;
 	}
 
 	public void Update () {
@@ -26,7 +21,7 @@ public class Countdown : MonoBehaviour {
 			enabled = false;
 			return;
 		}
-		texte.enabled = true;
-		texte.text = Mathf.CeilToInt(timer).ToString();
+		GetComponent<Text>().enabled = true;
+		GetComponent<Text>().text = Mathf.CeilToInt(timer).ToString();
 	}
 }

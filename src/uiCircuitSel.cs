@@ -51,8 +51,11 @@ public class uiCircuitSel : MonoBehaviour {
 				source.masterS = true;
 		 	}
 
-		 	// Both flags are saved so the chosen series survives a restart.
+		 	// Both flags and both course indices are saved so the choice survives a restart.
 		 	PlayerPrefsX.SetBool("regulier",source.regulier);
 		 	PlayerPrefsX.SetBool("masterS",source.masterS);
+		 	// The race level reads the course back from these keys.
+		 	PlayerPrefs.SetInt("currentCourse",source.currentCourse);
+		 	PlayerPrefs.SetInt("currentCourseMS",source.currentCourseMS);
 	}
 }

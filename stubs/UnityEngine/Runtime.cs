@@ -92,6 +92,19 @@ namespace UnityEngine
 			sceneRunning = false;
 		}
 
+		// Drops every object, kept ones too, and starts the clock and the settings afresh.
+		public static void Reset ()
+		{
+			foreach (var go in objects) go.keep = false;
+			LoadLevel(0);
+			errors.Clear();
+			Time.now = fixedAcc = 0;
+			Time.timeScale = 1;
+			Time.fixedDeltaTime = 0.02f;
+			Application.targetFrameRate = -1;
+			PlayerPrefs.DeleteAll();
+		}
+
 		public static void Frame ()
 		{
 			sceneRunning = true;
