@@ -39,14 +39,11 @@ public partial class Host
 	// Start-up, the menu, then each level the game asks for until it is back at the menu.
 	public void Play ()
 	{
-		int level = StartUp();
-		while (level == 1) {
-			level = Menu();
-			if (level == 1) break;
-			while (level >= 2) {
-				level = level == 2 ? RaceLevel() : MasterLevel();
-				Say("level " + level + " asked for");
-			}
+		if (StartUp() != 1) return;
+		int level = Menu();
+		while (level >= 2) {
+			level = level == 2 ? RaceLevel() : MasterLevel();
+			Say("level " + level + " asked for");
 		}
 	}
 

@@ -224,10 +224,10 @@ public class Gears_Quest_Script : MonoBehaviour {
 			qmin = 0;
 		}
 		// Regular courses 0 to 9 use 3 questions and later courses use 6. Practice mode overrides
-		// everything with 16.
+		// everything with all 16.
 		if(source.regulier == true && source.currentCourse <= 9) qt = 3;
 		if(source.regulier == true && source.currentCourse >= 10) qt = 6;
-		if(source.pMode == true) qt = 16;
+		if(source.pMode == true) { qt = 16; qmin = 0; }
 		for (int i = 0; i < qt; i++) {
 
 			// The split is repeated on every pass. Its result depends only on hub.questions, which

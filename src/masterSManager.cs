@@ -576,6 +576,10 @@ public class masterSManager : MonoBehaviour
 			
 			cars[0].GetComponent<CarScript>().enabled=true;
 			cars[1].GetComponent<CarScript>().enabled=true;
+			// The questions start at the launch, with the skip button, as Laptime starts them in
+			// the regular series.
+			gears.MasterQuestion();
+			gears.boutChange.SetActive(true);
 
 			// In career mode only car 1 is AI. In versus mode the settings from LoadStart stay in
 			// place.
