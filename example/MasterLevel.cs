@@ -11,7 +11,52 @@ public partial class Host
 	// When the player and the opponent reach the finish line, in seconds after the launch.
 	public float playerFinish = 25, opponentFinish = 26;
 
+	public Button tutorialNext, bracketClose;
+	public changeCam change;
+
 	public int MasterLevel ()
+	{
+		BuildMaster();
+		var info = source.masterSeriesInfo[source.currentCourseMS];
+		Say("master series: " + raceMS.vil[0] + ", course " + source.currentCourseMS + ", " + uiMs.textETAPE.text
+			+ (source.vsMode ? (info.etatRec == 5 ? ", versus: recording" : ", versus: replay") : ""));
+		if (raceMS.Tutorial.activeSelf)
+			while (raceMS.Tutorial.activeSelf) {
+				Say("tutorial: " + raceMS.textTutorial.text);
+				tutorialNext.onClick.Invoke();
+			}
+		else {
+			Say("bracket: " + (source.vsMode ? uiMs.texJoueur7.GetComponent<Text>().text + " against " + uiMs.texJoueur8.GetComponent<Text>().text
+				: uiMs.textTitre.text + ", " + uiMs.textPos1Prix.text + " / " + uiMs.textPos2Prix.text + ", "
+				+ source.nomsListe[7] + " against " + source.nomsListe[info.opposant - 1]));
+			bracketClose.onClick.Invoke();
+		}
+		double launch = -1;
+		bool player = false, opponent = false;
+		int level = RunLevel(300, () => {
+			Answer(gears);
+			if (launch < 0 && cars[0].enabled) launch = Time.time;
+			if (launch < 0) return;
+			if (!player && Time.time - launch >= playerFinish) {
+				player = true;
+				finish.SendMessage("OnTriggerEnter", cars[0].GetComponent<Collider>());
+				change.SendMessage("OnTriggerEnter", cars[0].GetComponent<Collider>());
+			}
+			if (!opponent && Time.time - launch >= opponentFinish) {
+				opponent = true;
+				finish.SendMessage("OnTriggerEnter", cars[1].GetComponent<Collider>());
+			}
+		});
+		if (source.vsMode && info.etatRec == 5) Say("recorded shifts: " + source.gShift.Count);
+		Say("stars: " + infoP.etoiles);
+		Say("final times: " + uiMs.finTime1.text + ", " + uiMs.finTime2.text);
+		Say("tempsToListe: " + string.Join(" ", source.tempsToListe));
+		Say("saved etat: " + PlayerPrefs.GetInt(source.currentCourseMS + "etat"));
+		return level;
+	}
+
+	// The objects of the master series scene, wired as the editor would; the first frame runs.
+	public void BuildMaster ()
 	{
 		hub.infoPiste = InfoPiste();
 		automaticPATH path = Straight(8, 60);
@@ -50,7 +95,7 @@ public partial class Host
 		finish.ui = uiMs;
 		finish.gears = gears;
 		finish.source = source;
-		var change = new GameObject("changeCam").AddComponent<changeCam>();
+		change = new GameObject("changeCam").AddComponent<changeCam>();
 		change.cam1 = cam.gameObject;
 		change.cam2 = raceMS.camFin;
 		change.ui = uiMs;
@@ -58,47 +103,11 @@ public partial class Host
 		check.player = cars[0];
 		check.source = source;
 		// The tutorial's next button and the bracket's close button, wired as in the editor.
-		var next = UI("tutorialNext").GetComponent<Button>();
-		next.onClick.AddListener(raceMS.TutText);
-		var close = UI("bracketClose").GetComponent<Button>();
-		close.onClick.AddListener(raceMS.PreCloseComm);
+		tutorialNext = UI("tutorialNext").GetComponent<Button>();
+		tutorialNext.onClick.AddListener(raceMS.TutText);
+		bracketClose = UI("bracketClose").GetComponent<Button>();
+		bracketClose.onClick.AddListener(raceMS.PreCloseComm);
 		Engine.Frame();
-		var info = source.masterSeriesInfo[source.currentCourseMS];
-		Say("master series: " + raceMS.vil[0] + ", course " + source.currentCourseMS + ", " + uiMs.textETAPE.text
-			+ (source.vsMode ? (info.etatRec == 5 ? ", versus: recording" : ", versus: replay") : ""));
-		if (raceMS.Tutorial.activeSelf)
-			while (raceMS.Tutorial.activeSelf) {
-				Say("tutorial: " + raceMS.textTutorial.text);
-				next.onClick.Invoke();
-			}
-		else {
-			Say("bracket: " + (source.vsMode ? uiMs.texJoueur7.GetComponent<Text>().text + " against " + uiMs.texJoueur8.GetComponent<Text>().text
-				: uiMs.textTitre.text + ", " + uiMs.textPos1Prix.text + " / " + uiMs.textPos2Prix.text + ", "
-				+ source.nomsListe[7] + " against " + source.nomsListe[info.opposant - 1]));
-			close.onClick.Invoke();
-		}
-		double launch = -1;
-		bool player = false, opponent = false;
-		int level = RunLevel(300, () => {
-			Answer(gears);
-			if (launch < 0 && cars[0].enabled) launch = Time.time;
-			if (launch < 0) return;
-			if (!player && Time.time - launch >= playerFinish) {
-				player = true;
-				finish.SendMessage("OnTriggerEnter", cars[0].GetComponent<Collider>());
-				change.SendMessage("OnTriggerEnter", cars[0].GetComponent<Collider>());
-			}
-			if (!opponent && Time.time - launch >= opponentFinish) {
-				opponent = true;
-				finish.SendMessage("OnTriggerEnter", cars[1].GetComponent<Collider>());
-			}
-		});
-		if (source.vsMode && info.etatRec == 5) Say("recorded shifts: " + source.gShift.Count);
-		Say("stars: " + infoP.etoiles);
-		Say("final times: " + uiMs.finTime1.text + ", " + uiMs.finTime2.text);
-		Say("tempsToListe: " + string.Join(" ", source.tempsToListe));
-		Say("saved etat: " + PlayerPrefs.GetInt(source.currentCourseMS + "etat"));
-		return level;
 	}
 
 	// A short straight path, Link1..LinkN.

@@ -20,6 +20,19 @@ public partial class Host
 
 	public int RaceLevel ()
 	{
+		BuildRace();
+		if (source.pMode) return Practice();
+		Say("race: " + hub.infoPiste[9] + ", " + hub.infoPiste[0] + ", course " + course);
+		int level = RunLevel(300, Crossings(line.gameObject, new[] { 1, 31, 61f }, new[] { 1.5f, 32.5f, 63.5f }));
+		Say("laps: " + string.Join(", ", ui.lapTime.ConvertAll(ui.ChronoM)));
+		Say("final times: player " + ui.ChronoM(source.tempsListeR[7]) + ", opponent " + ui.ChronoM(source.tempsListeR[raceM.select]));
+		Say("saved xp: " + PlayerPrefs.GetInt("xpPoints"));
+		return level;
+	}
+
+	// The objects of the regular race scene, wired as the editor would.
+	public void BuildRace ()
+	{
 		hub.infoPiste = InfoPiste();
 		automaticPATH path = Path(12, 80);
 		cars = new[] { Car("car0", path), Car("car1", path) };
@@ -63,26 +76,23 @@ public partial class Host
 		pay.infoP = infoP;
 		pay.quit = Wire(pay.gameObject.AddComponent<QuitSysRace>());
 		pay.quit.infoP = infoP;
-		if (source.pMode) return Practice();
-		Say("race: " + hub.infoPiste[9] + ", " + hub.infoPiste[0] + ", course " + course);
-		int level = RunLevel(300, Crossings(line.gameObject, new[] { 1, 31, 61f }, new[] { 1.5f, 32.5f, 63.5f }));
-		Say("laps: " + string.Join(", ", ui.lapTime.ConvertAll(ui.ChronoM)));
-		Say("final times: player " + ui.ChronoM(source.tempsListeR[7]) + ", opponent " + ui.ChronoM(source.tempsListeR[raceM.select]));
-		Say("saved xp: " + PlayerPrefs.GetInt("xpPoints"));
-		return level;
 	}
 
-	// Practice: the player alone on the track; after a few answers, the next button.
+	// Practice: the player alone on the track, three times over the line; then the next button.
 	int Practice ()
 	{
 		Say("practice: course " + course + " of the master series");
-		Action cross = Crossings(line.gameObject, new[] { 1f }, new float[0]);
-		bool pressed = false;
+		Action cross = Crossings(line.gameObject, new[] { 1, 11, 21f }, new float[0]);
+		bool queued = false, pressed = false;
 		return RunLevel(120, () => {
 			cross();
-			if (answers == 4 && !pressed && ui.butSuivantR.activeInHierarchy) {
+			if (!queued && gears.questionsLG1.Count > 0) {
+				queued = true;
+				Say("questions queued: " + gears.questionsLG1.Count);
+			}
+			if (!pressed && cars[0].currentCarTour == 3 && ui.butSuivantR.activeInHierarchy) {
 				pressed = true;
-				Say("next button pressed, " + gears.questionsLG1.Count + " questions left in the queue");
+				Say("lap " + cars[0].currentCarTour + ", the car still runs, " + answers + " answers; next button pressed");
 				ui.butSuivantR.GetComponent<Button>().onClick.Invoke();
 			}
 		});
@@ -90,7 +100,7 @@ public partial class Host
 
 	// What the player and the physics do each frame: answer the question shown after a short
 	// pause, and make each car cross the line at its times after the cars start.
-	Action Crossings (GameObject lineObj, float[] player, float[] opponent)
+	public Action Crossings (GameObject lineObj, float[] player, float[] opponent)
 	{
 		double start = -1;
 		int p = 0, o = 0;
@@ -103,7 +113,7 @@ public partial class Host
 		};
 	}
 
-	void Cross (GameObject lineObj, CarScript car, int n)
+	public void Cross (GameObject lineObj, CarScript car, int n)
 	{
 		lineObj.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());
 		lineObj.SendMessage("OnTriggerExit", car.GetComponent<Collider>());
@@ -177,7 +187,7 @@ public partial class Host
 	}
 
 	// A car: body with its mesh and texture, rigidbody, collider, four wheels and brake lights.
-	CarScript Car (string name, automaticPATH path)
+	public CarScript Car (string name, automaticPATH path)
 	{
 		var go = new GameObject(name);
 		var body = new GameObject("body");
@@ -209,7 +219,7 @@ public partial class Host
 	}
 
 	// The path's nodes Link1..LinkN around a loop.
-	automaticPATH Path (int nodes, float radius)
+	public automaticPATH Path (int nodes, float radius)
 	{
 		for (int i = 1; i <= nodes; i++) {
 			double a = 2 * Math.PI * i / nodes;

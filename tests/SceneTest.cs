@@ -11,7 +11,36 @@ public abstract class SceneTest
 	protected SceneTest ()
 	{
 		Engine.Reset();
+		Environment.SetEnvironmentVariable("LANG", "en_US.UTF-8");
+		Environment.SetEnvironmentVariable("WWW_ROOT", null);
+		Environment.SetEnvironmentVariable("PERSISTENT_DATA_PATH", null);
 		Application.persistentDataPath = Directory.CreateTempSubdirectory("quiz-test-").FullName;
+	}
+
+	// The content server stand-in, stubs/server in the checkout.
+	protected static void Online ()
+	{
+		string dir = AppContext.BaseDirectory;
+		while (!Directory.Exists(Path.Combine(dir, "stubs", "server"))) dir = Path.GetDirectoryName(dir);
+		Environment.SetEnvironmentVariable("WWW_ROOT", Path.Combine(dir, "stubs", "server"));
+	}
+
+	protected static string Stored (string name)
+	{
+		return File.ReadAllText(Path.Combine(Application.persistentDataPath, name));
+	}
+
+	// A question file as the game's quiz decrypts it.
+	protected static string Questions (string file)
+	{
+		var quiz = On<Gears_Quest_Script>();
+		quiz.gameObject.SetActive(false);
+		return quiz.decrypt(file);
+	}
+
+	protected static string Bundled (string resource)
+	{
+		return File.ReadAllText(Path.Combine(Resources.root, "textesEnc", resource + ".txt"));
 	}
 
 	protected static T On<T> (string name = null) where T : Component, new()
