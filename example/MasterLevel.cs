@@ -111,7 +111,7 @@ public partial class Host
 	}
 
 	// A short straight path, Link1..LinkN.
-	automaticPATH Straight (int nodes, float length)
+	public automaticPATH Straight (int nodes, float length)
 	{
 		for (int i = 1; i <= nodes; i++)
 			new GameObject("Link" + i).transform.position = new Vector3(0, 0, length * i / nodes);

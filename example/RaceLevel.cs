@@ -119,12 +119,13 @@ public partial class Host
 		lineObj.SendMessage("OnTriggerExit", car.GetComponent<Collider>());
 	}
 
-	// The player: a question shown for half a second is answered, rightly but for one.
-	public void Answer (Gears_Quest_Script g)
+	// The question shown and still open, its answer buttons and the right answer: the result of
+	// an arithmetic question, the right field of a question from a file.
+	public static bool Shown (Gears_Quest_Script g, out Button[] buttons, out Text[] texts, out string question, out string right)
 	{
-		Button[] buttons;
-		Text[] texts;
-		string question, right;
+		buttons = null;
+		texts = null;
+		question = right = null;
 		if (g.mathQuestionUI.enabled && g.mathBout1.interactable) {
 			buttons = new[] { g.mathBout1, g.mathBout2, g.mathBout3 };
 			texts = new[] { g.mathRep1textUI, g.mathRep2textUI, g.mathRep3textUI };
@@ -140,7 +141,14 @@ public partial class Host
 			texts = new[] { g.ch3Rep1textUI, g.ch3Rep2textUI, g.ch3Rep3textUI };
 			question = g.ch3QuestionImageUI.text;
 			right = g.question[1];
-		} else {
+		}
+		return buttons != null;
+	}
+
+	// The player: a question shown for half a second is answered, rightly but for one.
+	public void Answer (Gears_Quest_Script g)
+	{
+		if (!Shown(g, out Button[] buttons, out Text[] texts, out string question, out string right)) {
 			shownKey = null;
 			return;
 		}
