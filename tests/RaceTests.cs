@@ -74,13 +74,6 @@ public class RaceTests : SceneTest
 		return host;
 	}
 
-	static void Click (Host host, bool rightly)
-	{
-		Host.Shown(host.gears, out Button[] buttons, out Text[] texts, out _, out string right);
-		buttons[Array.FindIndex(texts, t => (t.text == right) == rightly)].onClick.Invoke();
-		Assert.True(Engine.RunUntil(() => Host.Shown(host.gears, out _, out _, out _, out _), 5));
-	}
-
 	[Fact]
 	public void RightAnswersShiftUpAndWrongOnesDownToTheFirstGear ()
 	{

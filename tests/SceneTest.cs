@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine stand-in is one process-wide player: tests take turns.
@@ -36,6 +37,14 @@ public abstract class SceneTest
 		var quiz = On<Gears_Quest_Script>();
 		quiz.gameObject.SetActive(false);
 		return quiz.decrypt(file);
+	}
+
+	// Answers the question shown, then waits for the next one.
+	protected static void Click (Host host, bool rightly, bool next = true)
+	{
+		Host.Shown(host.gears, out Button[] buttons, out Text[] texts, out _, out string right);
+		buttons[Array.FindIndex(texts, t => (t.text == right) == rightly)].onClick.Invoke();
+		if (next) Assert.True(Engine.RunUntil(() => Host.Shown(host.gears, out _, out _, out _, out _), 5));
 	}
 
 	protected static string Bundled (string resource)
