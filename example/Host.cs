@@ -105,7 +105,7 @@ public partial class Host
 		button.onClick.Invoke();
 		fetch.StartCoroutine(source.regulier ? fetch.GetCircuitUpdate() : fetch.GetMsUpdate());
 		Engine.Run(0.5f);
-		Say("menu: " + mode + " course " + course + (fetch.version > fetch.oldVersion ? ", updated to version " + fetch.version : ""));
+		Say("menu: " + mode + " course " + course + ", course file version " + File.ReadAllText(fetch.versionFileName));
 		if (source.masterS && hub.noms != null) fetch.SetMSnames();
 		Engine.LoadLevel(source.regulier || source.pMode ? 2 : 3);
 		return Application.loadedLevel;
