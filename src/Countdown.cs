@@ -13,7 +13,7 @@ public class Countdown : MonoBehaviour {
 		GetComponent<Text>().enabled = false;
 	}
 
-	public void Update () {
+	public virtual void Update () {
 		timer -= Time.deltaTime;
 		if (timer <= 0) {
 			timer = 0;

@@ -13,6 +13,7 @@ public class RaceTests : SceneTest
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Empty(Engine.errors);
 		var asked = host.log.FindAll(l => l.StartsWith("question: "));
+		Assert.Equal(Questions(Stored("C3.txt")), host.hub.questions);
 		string[] file = host.hub.questions.Split('\n');
 		Assert.Contains(asked, l => Array.Exists(file, q => q.Contains('#') && l.StartsWith("question: " + q.Split('#')[0] + " -> ")));
 		Assert.Contains(asked, l => l.StartsWith("question: 5 + "));
