@@ -108,12 +108,12 @@ public partial class Host
 			Answer(gears);
 			if (start < 0 && cars[0].enabled && cars[0].gameObject.activeInHierarchy) start = Time.time;
 			if (start < 0) return;
-			if (p < player.Length && Time.time - start >= player[p]) Cross(lineObj, cars[0], ++p);
-			if (o < opponent.Length && Time.time - start >= opponent[o]) Cross(lineObj, cars[1], ++o);
+			if (p < player.Length && Time.time - start >= player[p]) { Cross(lineObj, cars[0]); p++; }
+			if (o < opponent.Length && Time.time - start >= opponent[o]) { Cross(lineObj, cars[1]); o++; }
 		};
 	}
 
-	public void Cross (GameObject lineObj, CarScript car, int n)
+	public void Cross (GameObject lineObj, CarScript car)
 	{
 		lineObj.SendMessage("OnTriggerEnter", car.GetComponent<Collider>());
 		lineObj.SendMessage("OnTriggerExit", car.GetComponent<Collider>());

@@ -70,7 +70,7 @@ public class RaceTests : SceneTest
 		Engine.Run(1);
 		Assert.True(Engine.RunUntil(() => host.cars[0].enabled, 30));
 		host.cars[0].currentGear = gear;
-		host.Cross(host.line.gameObject, host.cars[0], 1);
+		host.Cross(host.line.gameObject, host.cars[0]);
 		Assert.True(Engine.RunUntil(() => Host.Shown(host.gears, out _, out _, out _, out _), 5));
 		return host;
 	}
