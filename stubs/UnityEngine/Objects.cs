@@ -85,13 +85,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public T[] GetComponents<T> ()
-		{
-			var found = new List<T>();
-			foreach (var c in components) if (c is T t) found.Add(t);
-			return found.ToArray();
-		}
-
 		public T GetComponentInParent<T> ()
 		{
 			for (Transform t = transform; t != null; t = t.parent) {
@@ -201,8 +194,6 @@ namespace UnityEngine
 				rotation = r;
 			}
 		}
-
-		public int childCount { get { return children.Count; } }
 
 		public Vector3 position
 		{

@@ -55,7 +55,6 @@ namespace UnityEngine
 	{
 		public string text = "";
 		public string error;
-		public bool isDone = true;
 
 		public WWW (string url)
 		{
@@ -91,8 +90,7 @@ namespace UnityEngine
 	{
 		public float pitch = 1;
 		public bool isPlaying;
-		public int plays;
-		public void Play () { isPlaying = true; plays++; }
+		public void Play () { isPlaying = true; }
 		public void Stop () { isPlaying = false; }
 	}
 
