@@ -286,7 +286,7 @@ public class CarScript : MonoBehaviour
         move = true;
         }
        
-        if(inL == true && !outL && move == true && !retourLigne)
+        if(inL == true && !outL && !move && !retourLigne)
         {
        courbe = 0.25f;
        limiteMax = 0.4f;
@@ -349,6 +349,7 @@ public class CarScript : MonoBehaviour
          wheelTransform[0].Rotate(wheelFL.rpm / 60 * 360 * Time.deltaTime, 0, 0);
         wheelTransform[1].Rotate(wheelFR.rpm / 60 * 360 * Time.deltaTime, 0, 0);
         wheelTransform[2].Rotate(wheelRL.rpm / 60 * 360 * Time.deltaTime, 0, 0);
+        wheelTransform[3].Rotate(wheelRR.rpm / 60 * 360 * Time.deltaTime, 0, 0);
     }
 
     public virtual void Move()
@@ -491,9 +492,9 @@ public class CarScript : MonoBehaviour
          carotte.position = Vector3.Lerp (newPoint, newPoint2, TforceM); 
          
 
-            // A negative projection means the car is behind the current node along the segment, so
-            // it moves to the next node and re-reads its lane.
-            if (ccc < 0)
+            // Once the projection passes the next node, the car moves on to it and re-reads its
+            // lane.
+            if (ccc > distA)
             {
                  currentPathObj = currentPathObj + 1;
                  retour = retour - 1;

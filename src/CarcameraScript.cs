@@ -35,8 +35,7 @@ using System.Collections;
          float zoomF = 0.3f;
      
          myAngle = Mathf.LerpAngle (myAngle, wantedAngle, rotationDamping * Time.deltaTime);
-         // Lerp clamps t to 1, so with heightDamping of 1 or more the height follows at once.
-         myHeight = Mathf.Lerp (myHeight, wantedHeight, heightDamping);
+         myHeight = Mathf.Lerp (myHeight, wantedHeight, heightDamping * Time.deltaTime);
          
          Quaternion currentRotation = Quaternion.Euler (0, myAngle, 0);
          

@@ -11,7 +11,7 @@ public float modif;
 
 void OnTriggerExit(Collider coll)
 {
-	if(coll.CompareTag("Ennemi") || coll.CompareTag("Player"))
+	if(coll.CompareTag("Ennemi") || coll.CompareTag("Player") || coll.CompareTag("Opposant"))
 	side = 0;
 }
 

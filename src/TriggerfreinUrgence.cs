@@ -18,8 +18,8 @@ void OnTriggerEnter(Collider coll)
 	
 	brakeIN = true;
 	
-	car.GetComponentInParent<CarScript>().maxTorque = 0;
 	tmpTorque = car.GetComponentInParent<CarScript>().maxTorque;
+	car.GetComponentInParent<CarScript>().maxTorque = 0;
 	car.GetComponentInParent<CarScript>().maxTorque = tmpMaxT;
 
 	

@@ -26,6 +26,7 @@ public string[] m_mailToRecipients;
 		//Set mail properties
 		_mailShareComposer.Subject = m_mailSubject[0];
 		_mailShareComposer.ToRecipients = m_mailToRecipients;
+		_mailShareComposer.Body = m_plainMailBody;
 
 		
 		//Show share sheet

@@ -24,7 +24,7 @@ public class cryptoJS : MonoBehaviour
 		
 		rDel.Mode = CipherMode.ECB;
 		
-		rDel.Padding = PaddingMode.None;
+		rDel.Padding = PaddingMode.Zeros;
 		ICryptoTransform cTransform = rDel.CreateEncryptor();
 		
 		byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);

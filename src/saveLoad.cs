@@ -119,10 +119,10 @@ public class saveLoad : MonoBehaviour {
 		PlayerPrefs.SetInt("currentCourse", source.currentCourse);
 		PlayerPrefs.SetInt("currentCourseMS", source.currentCourseMS);
 		PlayerPrefsX.SetBool("startText", infoP.startText);
-		infoP.prenom2 = PlayerPrefs.GetString("Prenom2");
-		infoP.preV2 = PlayerPrefsX.GetBool("pre2");
-		infoP.nom2 = PlayerPrefs.GetString("nom2");
-		infoP.nomV2 = PlayerPrefsX.GetBool("nomV2");
+		PlayerPrefs.SetString("Prenom2", infoP.prenom2);
+		PlayerPrefsX.SetBool("pre2", infoP.preV2);
+		PlayerPrefs.SetString("nom2", infoP.nom2);
+		PlayerPrefsX.SetBool("nomV2", infoP.nomV2);
 	}
 	
 	/// <summary>
@@ -1429,7 +1429,7 @@ public class saveLoad : MonoBehaviour {
 	public virtual void  LoadPlay() {
 		// Replaces in-memory state with stored values and does not check the mode flags. Absent
 		// keys come back as 0 through GetInt, so an entry that was never saved becomes 0 here, and
-		// any value set in memory before the call is lost. raceInfo needs at least 20 entries and
+		// any value set in memory before the call is lost. raceInfo needs at least 26 entries and
 		// masterSeriesInfo at least 81. With fewer, the method throws part way, after the earlier
 		// entries have already been replaced.
 		source.raceInfo[0].playerPos = PlayerPrefs.GetInt("0playerPos");
@@ -1452,6 +1452,12 @@ public class saveLoad : MonoBehaviour {
 		source.raceInfo[17].playerPos = PlayerPrefs.GetInt("17playerPos");
 		source.raceInfo[18].playerPos = PlayerPrefs.GetInt("18playerPos");
 		source.raceInfo[19].playerPos = PlayerPrefs.GetInt("19playerPos");
+		source.raceInfo[20].playerPos = PlayerPrefs.GetInt("20playerPos");
+		source.raceInfo[21].playerPos = PlayerPrefs.GetInt("21playerPos");
+		source.raceInfo[22].playerPos = PlayerPrefs.GetInt("22playerPos");
+		source.raceInfo[23].playerPos = PlayerPrefs.GetInt("23playerPos");
+		source.raceInfo[24].playerPos = PlayerPrefs.GetInt("24playerPos");
+		source.raceInfo[25].playerPos = PlayerPrefs.GetInt("25playerPos");
 		
 		// Series entries 0 to 80 load as etat, pRP and VS triples, using the same key layout that
 		// SavePlayAll writes.
@@ -1701,87 +1707,87 @@ public class saveLoad : MonoBehaviour {
 	}
 	
 	public virtual void  LoadEtatRec() {
-		PlayerPrefs.SetInt("0etatRec", source.masterSeriesInfo[0].etatRec);
-		PlayerPrefs.SetInt("1etatRec", source.masterSeriesInfo[1].etatRec);
-		PlayerPrefs.SetInt("2etatRec", source.masterSeriesInfo[2].etatRec);
-		PlayerPrefs.SetInt("3etatRec", source.masterSeriesInfo[3].etatRec);
-		PlayerPrefs.SetInt("4etatRec", source.masterSeriesInfo[4].etatRec);
-		PlayerPrefs.SetInt("5etatRec", source.masterSeriesInfo[5].etatRec);
-		PlayerPrefs.SetInt("6etatRec", source.masterSeriesInfo[6].etatRec);
-		PlayerPrefs.SetInt("7etatRec", source.masterSeriesInfo[7].etatRec);
-		PlayerPrefs.SetInt("8etatRec", source.masterSeriesInfo[8].etatRec);
-		PlayerPrefs.SetInt("9etatRec", source.masterSeriesInfo[9].etatRec);
-		PlayerPrefs.SetInt("10etatRec", source.masterSeriesInfo[10].etatRec);
-		PlayerPrefs.SetInt("11etatRec", source.masterSeriesInfo[11].etatRec);
-		PlayerPrefs.SetInt("12etatRec", source.masterSeriesInfo[12].etatRec);
-		PlayerPrefs.SetInt("13etatRec", source.masterSeriesInfo[13].etatRec);
-		PlayerPrefs.SetInt("14etatRec", source.masterSeriesInfo[14].etatRec);
-		PlayerPrefs.SetInt("15etatRec", source.masterSeriesInfo[15].etatRec);
-		PlayerPrefs.SetInt("16etatRec", source.masterSeriesInfo[16].etatRec);
-		PlayerPrefs.SetInt("17etatRec", source.masterSeriesInfo[17].etatRec);
-		PlayerPrefs.SetInt("18etatRec", source.masterSeriesInfo[18].etatRec);
-		PlayerPrefs.SetInt("19etatRec", source.masterSeriesInfo[19].etatRec);
-		PlayerPrefs.SetInt("20etatRec", source.masterSeriesInfo[20].etatRec);
-		PlayerPrefs.SetInt("21etatRec", source.masterSeriesInfo[21].etatRec);
-		PlayerPrefs.SetInt("22etatRec", source.masterSeriesInfo[22].etatRec);
-		PlayerPrefs.SetInt("23etatRec", source.masterSeriesInfo[23].etatRec);
-		PlayerPrefs.SetInt("24etatRec", source.masterSeriesInfo[24].etatRec);
-		PlayerPrefs.SetInt("25etatRec", source.masterSeriesInfo[25].etatRec);
-		PlayerPrefs.SetInt("26etatRec", source.masterSeriesInfo[26].etatRec);
-		PlayerPrefs.SetInt("27etatRec", source.masterSeriesInfo[27].etatRec);
-		PlayerPrefs.SetInt("28etatRec", source.masterSeriesInfo[28].etatRec);
-		PlayerPrefs.SetInt("29etatRec", source.masterSeriesInfo[29].etatRec);
-		PlayerPrefs.SetInt("30etatRec", source.masterSeriesInfo[30].etatRec);
-		PlayerPrefs.SetInt("31etatRec", source.masterSeriesInfo[31].etatRec);
-		PlayerPrefs.SetInt("32etatRec", source.masterSeriesInfo[32].etatRec);
-		PlayerPrefs.SetInt("33etatRec", source.masterSeriesInfo[33].etatRec);
-		PlayerPrefs.SetInt("34etatRec", source.masterSeriesInfo[34].etatRec);
-		PlayerPrefs.SetInt("35etatRec", source.masterSeriesInfo[35].etatRec);
-		PlayerPrefs.SetInt("36etatRec", source.masterSeriesInfo[36].etatRec);
-		PlayerPrefs.SetInt("37etatRec", source.masterSeriesInfo[37].etatRec);
-		PlayerPrefs.SetInt("38etatRec", source.masterSeriesInfo[38].etatRec);
-		PlayerPrefs.SetInt("39etatRec", source.masterSeriesInfo[39].etatRec);
-		PlayerPrefs.SetInt("40etatRec", source.masterSeriesInfo[40].etatRec);
-		PlayerPrefs.SetInt("41etatRec", source.masterSeriesInfo[41].etatRec);
-		PlayerPrefs.SetInt("42etatRec", source.masterSeriesInfo[42].etatRec);
-		PlayerPrefs.SetInt("43etatRec", source.masterSeriesInfo[43].etatRec);
-		PlayerPrefs.SetInt("44etatRec", source.masterSeriesInfo[44].etatRec);
-		PlayerPrefs.SetInt("45etatRec", source.masterSeriesInfo[45].etatRec);
-		PlayerPrefs.SetInt("46etatRec", source.masterSeriesInfo[46].etatRec);
-		PlayerPrefs.SetInt("47etatRec", source.masterSeriesInfo[47].etatRec);
-		PlayerPrefs.SetInt("48etatRec", source.masterSeriesInfo[48].etatRec);
-		PlayerPrefs.SetInt("49etatRec", source.masterSeriesInfo[49].etatRec);
-		PlayerPrefs.SetInt("50etatRec", source.masterSeriesInfo[50].etatRec);
-		PlayerPrefs.SetInt("51etatRec", source.masterSeriesInfo[51].etatRec);
-		PlayerPrefs.SetInt("52etatRec", source.masterSeriesInfo[52].etatRec);
-		PlayerPrefs.SetInt("53etatRec", source.masterSeriesInfo[53].etatRec);
-		PlayerPrefs.SetInt("54etatRec", source.masterSeriesInfo[54].etatRec);
-		PlayerPrefs.SetInt("55etatRec", source.masterSeriesInfo[55].etatRec);
-		PlayerPrefs.SetInt("56etatRec", source.masterSeriesInfo[56].etatRec);
-		PlayerPrefs.SetInt("57etatRec", source.masterSeriesInfo[57].etatRec);
-		PlayerPrefs.SetInt("58etatRec", source.masterSeriesInfo[58].etatRec);
-		PlayerPrefs.SetInt("59etatRec", source.masterSeriesInfo[59].etatRec);
-		PlayerPrefs.SetInt("60etatRec", source.masterSeriesInfo[60].etatRec);
-		PlayerPrefs.SetInt("61etatRec", source.masterSeriesInfo[61].etatRec);
-		PlayerPrefs.SetInt("62etatRec", source.masterSeriesInfo[62].etatRec);
-		PlayerPrefs.SetInt("63etatRec", source.masterSeriesInfo[63].etatRec);
-		PlayerPrefs.SetInt("64etatRec", source.masterSeriesInfo[64].etatRec);
-		PlayerPrefs.SetInt("65etatRec", source.masterSeriesInfo[65].etatRec);
-		PlayerPrefs.SetInt("66etatRec", source.masterSeriesInfo[66].etatRec);
-		PlayerPrefs.SetInt("67etatRec", source.masterSeriesInfo[67].etatRec);
-		PlayerPrefs.SetInt("68etatRec", source.masterSeriesInfo[68].etatRec);
-		PlayerPrefs.SetInt("69etatRec", source.masterSeriesInfo[69].etatRec);
-		PlayerPrefs.SetInt("70etatRec", source.masterSeriesInfo[70].etatRec);
-		PlayerPrefs.SetInt("71etatRec", source.masterSeriesInfo[71].etatRec);
-		PlayerPrefs.SetInt("72etatRec", source.masterSeriesInfo[72].etatRec);
-		PlayerPrefs.SetInt("73etatRec", source.masterSeriesInfo[73].etatRec);
-		PlayerPrefs.SetInt("74etatRec", source.masterSeriesInfo[74].etatRec);
-		PlayerPrefs.SetInt("75etatRec", source.masterSeriesInfo[75].etatRec);
-		PlayerPrefs.SetInt("76etatRec", source.masterSeriesInfo[76].etatRec);
-		PlayerPrefs.SetInt("77etatRec", source.masterSeriesInfo[77].etatRec);
-		PlayerPrefs.SetInt("78etatRec", source.masterSeriesInfo[78].etatRec);
-		PlayerPrefs.SetInt("79etatRec", source.masterSeriesInfo[79].etatRec);
-		PlayerPrefs.SetInt("80etatRec", source.masterSeriesInfo[80].etatRec);
+		source.masterSeriesInfo[0].etatRec = PlayerPrefs.GetInt("0etatRec");
+		source.masterSeriesInfo[1].etatRec = PlayerPrefs.GetInt("1etatRec");
+		source.masterSeriesInfo[2].etatRec = PlayerPrefs.GetInt("2etatRec");
+		source.masterSeriesInfo[3].etatRec = PlayerPrefs.GetInt("3etatRec");
+		source.masterSeriesInfo[4].etatRec = PlayerPrefs.GetInt("4etatRec");
+		source.masterSeriesInfo[5].etatRec = PlayerPrefs.GetInt("5etatRec");
+		source.masterSeriesInfo[6].etatRec = PlayerPrefs.GetInt("6etatRec");
+		source.masterSeriesInfo[7].etatRec = PlayerPrefs.GetInt("7etatRec");
+		source.masterSeriesInfo[8].etatRec = PlayerPrefs.GetInt("8etatRec");
+		source.masterSeriesInfo[9].etatRec = PlayerPrefs.GetInt("9etatRec");
+		source.masterSeriesInfo[10].etatRec = PlayerPrefs.GetInt("10etatRec");
+		source.masterSeriesInfo[11].etatRec = PlayerPrefs.GetInt("11etatRec");
+		source.masterSeriesInfo[12].etatRec = PlayerPrefs.GetInt("12etatRec");
+		source.masterSeriesInfo[13].etatRec = PlayerPrefs.GetInt("13etatRec");
+		source.masterSeriesInfo[14].etatRec = PlayerPrefs.GetInt("14etatRec");
+		source.masterSeriesInfo[15].etatRec = PlayerPrefs.GetInt("15etatRec");
+		source.masterSeriesInfo[16].etatRec = PlayerPrefs.GetInt("16etatRec");
+		source.masterSeriesInfo[17].etatRec = PlayerPrefs.GetInt("17etatRec");
+		source.masterSeriesInfo[18].etatRec = PlayerPrefs.GetInt("18etatRec");
+		source.masterSeriesInfo[19].etatRec = PlayerPrefs.GetInt("19etatRec");
+		source.masterSeriesInfo[20].etatRec = PlayerPrefs.GetInt("20etatRec");
+		source.masterSeriesInfo[21].etatRec = PlayerPrefs.GetInt("21etatRec");
+		source.masterSeriesInfo[22].etatRec = PlayerPrefs.GetInt("22etatRec");
+		source.masterSeriesInfo[23].etatRec = PlayerPrefs.GetInt("23etatRec");
+		source.masterSeriesInfo[24].etatRec = PlayerPrefs.GetInt("24etatRec");
+		source.masterSeriesInfo[25].etatRec = PlayerPrefs.GetInt("25etatRec");
+		source.masterSeriesInfo[26].etatRec = PlayerPrefs.GetInt("26etatRec");
+		source.masterSeriesInfo[27].etatRec = PlayerPrefs.GetInt("27etatRec");
+		source.masterSeriesInfo[28].etatRec = PlayerPrefs.GetInt("28etatRec");
+		source.masterSeriesInfo[29].etatRec = PlayerPrefs.GetInt("29etatRec");
+		source.masterSeriesInfo[30].etatRec = PlayerPrefs.GetInt("30etatRec");
+		source.masterSeriesInfo[31].etatRec = PlayerPrefs.GetInt("31etatRec");
+		source.masterSeriesInfo[32].etatRec = PlayerPrefs.GetInt("32etatRec");
+		source.masterSeriesInfo[33].etatRec = PlayerPrefs.GetInt("33etatRec");
+		source.masterSeriesInfo[34].etatRec = PlayerPrefs.GetInt("34etatRec");
+		source.masterSeriesInfo[35].etatRec = PlayerPrefs.GetInt("35etatRec");
+		source.masterSeriesInfo[36].etatRec = PlayerPrefs.GetInt("36etatRec");
+		source.masterSeriesInfo[37].etatRec = PlayerPrefs.GetInt("37etatRec");
+		source.masterSeriesInfo[38].etatRec = PlayerPrefs.GetInt("38etatRec");
+		source.masterSeriesInfo[39].etatRec = PlayerPrefs.GetInt("39etatRec");
+		source.masterSeriesInfo[40].etatRec = PlayerPrefs.GetInt("40etatRec");
+		source.masterSeriesInfo[41].etatRec = PlayerPrefs.GetInt("41etatRec");
+		source.masterSeriesInfo[42].etatRec = PlayerPrefs.GetInt("42etatRec");
+		source.masterSeriesInfo[43].etatRec = PlayerPrefs.GetInt("43etatRec");
+		source.masterSeriesInfo[44].etatRec = PlayerPrefs.GetInt("44etatRec");
+		source.masterSeriesInfo[45].etatRec = PlayerPrefs.GetInt("45etatRec");
+		source.masterSeriesInfo[46].etatRec = PlayerPrefs.GetInt("46etatRec");
+		source.masterSeriesInfo[47].etatRec = PlayerPrefs.GetInt("47etatRec");
+		source.masterSeriesInfo[48].etatRec = PlayerPrefs.GetInt("48etatRec");
+		source.masterSeriesInfo[49].etatRec = PlayerPrefs.GetInt("49etatRec");
+		source.masterSeriesInfo[50].etatRec = PlayerPrefs.GetInt("50etatRec");
+		source.masterSeriesInfo[51].etatRec = PlayerPrefs.GetInt("51etatRec");
+		source.masterSeriesInfo[52].etatRec = PlayerPrefs.GetInt("52etatRec");
+		source.masterSeriesInfo[53].etatRec = PlayerPrefs.GetInt("53etatRec");
+		source.masterSeriesInfo[54].etatRec = PlayerPrefs.GetInt("54etatRec");
+		source.masterSeriesInfo[55].etatRec = PlayerPrefs.GetInt("55etatRec");
+		source.masterSeriesInfo[56].etatRec = PlayerPrefs.GetInt("56etatRec");
+		source.masterSeriesInfo[57].etatRec = PlayerPrefs.GetInt("57etatRec");
+		source.masterSeriesInfo[58].etatRec = PlayerPrefs.GetInt("58etatRec");
+		source.masterSeriesInfo[59].etatRec = PlayerPrefs.GetInt("59etatRec");
+		source.masterSeriesInfo[60].etatRec = PlayerPrefs.GetInt("60etatRec");
+		source.masterSeriesInfo[61].etatRec = PlayerPrefs.GetInt("61etatRec");
+		source.masterSeriesInfo[62].etatRec = PlayerPrefs.GetInt("62etatRec");
+		source.masterSeriesInfo[63].etatRec = PlayerPrefs.GetInt("63etatRec");
+		source.masterSeriesInfo[64].etatRec = PlayerPrefs.GetInt("64etatRec");
+		source.masterSeriesInfo[65].etatRec = PlayerPrefs.GetInt("65etatRec");
+		source.masterSeriesInfo[66].etatRec = PlayerPrefs.GetInt("66etatRec");
+		source.masterSeriesInfo[67].etatRec = PlayerPrefs.GetInt("67etatRec");
+		source.masterSeriesInfo[68].etatRec = PlayerPrefs.GetInt("68etatRec");
+		source.masterSeriesInfo[69].etatRec = PlayerPrefs.GetInt("69etatRec");
+		source.masterSeriesInfo[70].etatRec = PlayerPrefs.GetInt("70etatRec");
+		source.masterSeriesInfo[71].etatRec = PlayerPrefs.GetInt("71etatRec");
+		source.masterSeriesInfo[72].etatRec = PlayerPrefs.GetInt("72etatRec");
+		source.masterSeriesInfo[73].etatRec = PlayerPrefs.GetInt("73etatRec");
+		source.masterSeriesInfo[74].etatRec = PlayerPrefs.GetInt("74etatRec");
+		source.masterSeriesInfo[75].etatRec = PlayerPrefs.GetInt("75etatRec");
+		source.masterSeriesInfo[76].etatRec = PlayerPrefs.GetInt("76etatRec");
+		source.masterSeriesInfo[77].etatRec = PlayerPrefs.GetInt("77etatRec");
+		source.masterSeriesInfo[78].etatRec = PlayerPrefs.GetInt("78etatRec");
+		source.masterSeriesInfo[79].etatRec = PlayerPrefs.GetInt("79etatRec");
+		source.masterSeriesInfo[80].etatRec = PlayerPrefs.GetInt("80etatRec");
 	}
 	
 	

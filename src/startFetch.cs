@@ -266,15 +266,14 @@ public class startFetch : MonoBehaviour{
 	}
 
 	/// <summary>
-	/// This is the English counterpart of PreLoadFR. The names file is still the French bundled
-	/// one, while GetInfoBaseENG reads noms_eENG.txt.
+	/// This is the English counterpart of PreLoadFR.
 	/// </summary>
 	public IEnumerator PreLoadENG(){
 		if(!infoP.startText){
 			BuildText("/villesENG.txt","textesEnc/villesREG/villesENG");
 			BuildText("/villesMS_ENG.txt","textesEnc/villesMS/villesMS_ENG");
 			BuildText("/textInfo_eENG.txt","textesEnc/textInfo/textInfo_eENG");
-			BuildText("/noms_eFR.txt","textesEnc/noms/noms_eFR");
+			BuildText("/noms_eENG.txt","textesEnc/noms/noms_eENG");
 			BuildText("/nbVilles.txt","textesEnc/nbVilles/nbVilles");
 			BuildText("/nbTexteInfo.txt","textesEnc/nbTexteInfo/nbTexteInfo");
 			BuildText("/localisation.txt","textesEnc/localisation/localisation");
@@ -381,6 +380,7 @@ public class startFetch : MonoBehaviour{
 			BuildTextRegMsENG("corpsHumain2","66");
 			BuildTextRegMsENG("terre1","67");
 			BuildTextRegMsENG("sciences3","68");
+			BuildTextRegMsENG("animal1","69");
 			BuildTextRegMsENG("eau1","70");
 			BuildTextRegMsENG("physique1","71");
 
@@ -432,11 +432,10 @@ public class startFetch : MonoBehaviour{
 	}
 
 	/// <summary>
-	/// The existence check uses nom1, but the write goes to nom2. The copy is repeated whenever
-	/// nom1 is absent.
+	/// This copies the bundled TextAsset to nom2 only when nom2 does not exist yet.
 	/// </summary>
 	public virtual void BuildText2(string nom1, string res, string nom2){
-		string file = Application.persistentDataPath + nom1;
+		string file = Application.persistentDataPath + nom2;
 		if (!File.Exists (file)) {
 			txtAsset = (TextAsset)Resources.Load (res, typeof(TextAsset));
 			txtContent = txtAsset.text;
@@ -665,6 +664,7 @@ public class startFetch : MonoBehaviour{
 	public virtual IEnumerator GetCachedData(string urlV, string urlD, string localN) {
 		
 		dataIsLoaded = false;
+		data = null;
 		// This is reset to -1 so a missing version file counts as older than any server version,
 		// including 0. That forces a first download.
 		oldVersion = -1;
@@ -676,7 +676,7 @@ public class startFetch : MonoBehaviour{
 		if (File.Exists(versionFileName)) {
 			versionString = File.ReadAllText(versionFileName);
 			// int.Parse throws on an empty or non-numeric version file. In that case the coroutine
-			// stops and data keeps its previous value.
+			// stops and data stays null.
 			oldVersion = int.Parse(versionString);
 		}
 		WWW www = new WWW(urlV);
@@ -710,8 +710,7 @@ public class startFetch : MonoBehaviour{
 				}
 			}
 			// This path is reached when no newer version exists or the download failed. Either way
-			// the local copy is read. If it is missing, data keeps whatever the previous call left
-			// in it.
+			// the local copy is read. If it is missing, data stays null.
 			if (File.Exists (dataFileName)) {
 				data = File.ReadAllText (dataFileName);
 				yield break;

@@ -21,6 +21,7 @@ namespace VoxelBusters.NativePlugins
 	{
 		public string Subject;
 		public string[] ToRecipients;
+		public string Body;
 	}
 
 	public class NativeUI
@@ -41,7 +42,7 @@ namespace VoxelBusters.NativePlugins
 
 		public void ShowView (MailShareComposer mail, SharingCompletion done)
 		{
-			Console.WriteLine("mail: " + mail.Subject + " to " + string.Join(", ", mail.ToRecipients ?? new string[0]));
+			Console.WriteLine("mail: " + mail.Subject + " to " + string.Join(", ", mail.ToRecipients ?? new string[0]) + ": " + mail.Body);
 			Console.WriteLine("no mail service is set up on this machine");
 			done(eShareResult.CLOSED);
 		}

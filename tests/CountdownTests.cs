@@ -30,6 +30,7 @@ public class CountdownTests : SceneTest
 		var script = car.gameObject.AddComponent<CarScript>();
 		script.enabled = false;
 		script.dragF = 0.3f;
+		script.maxTorque = 2000;
 		var zone = On<TriggerfreinUrgence>("zone");
 		zone.car = car.gameObject;
 		zone.brakeUr = 100;
@@ -40,6 +41,7 @@ public class CountdownTests : SceneTest
 		zone.SendMessage("OnTriggerEnter", body);
 		Assert.True(zone.brakeIN);
 		Assert.Equal(1500, script.brakePower);
+		Assert.Equal(0, script.maxTorque);
 		Assert.Equal(1.5f, car.drag);
 		zone.SendMessage("OnTriggerExit", body);
 		Engine.Run(0.4f);
@@ -47,6 +49,7 @@ public class CountdownTests : SceneTest
 		Engine.Run(0.2f);
 		Assert.False(zone.brakeIN);
 		Assert.Equal(0, script.brakePower);
+		Assert.Equal(2000, script.maxTorque);
 		Assert.Equal(0.3f, car.drag);
 	}
 }

@@ -23,6 +23,11 @@ public class DeviceTests : SceneTest
 		second.sourceD = first.resultat;
 		Engine.Frame();
 		Assert.Equal(plain, second.resultat2);
+
+		// A text of any length is filled with zeros up to the next block.
+		second.data = "Bonjour";
+		second.Start();
+		Assert.Equal("Bonjour" + new string('\0', 9), second.decrypt(second.resultat));
 	}
 
 	[Fact]

@@ -50,13 +50,15 @@ public class DrivingTests : SceneTest
 		car.UpdateDum();
 		Assert.Equal(0, car.currentPathObj);
 		Assert.Equal(17.5f, car.dummyPosRef.position.z);
-		car.transform.position = new Vector3(0, 0, 31);
+		car.transform.position = new Vector3(0, 0, 21);
 		car.UpdateDum();
 		Assert.Equal(1, car.currentPathObj);
 		Assert.Equal(1, car.carPos);
 		Assert.Equal(9, car.retour);
+		car.UpdateDum();
+		Assert.Equal(1, car.currentPathObj);
 		car.currentPathObj = 3;
-		car.transform.position = new Vector3(0, 0, 20);
+		car.transform.position = new Vector3(0, 0, 29);
 		car.UpdateDum();
 		Assert.Equal(0, car.currentPathObj);
 	}
@@ -83,6 +85,17 @@ public class DrivingTests : SceneTest
 			car.Ajustement();
 			Assert.Equal(lane, car.lignePos);
 		}
+
+		// An obstacle ahead moves the car one lane over; the next lane waits for that move to end.
+		car.lignePos = 1;
+		car.obstacleIN = car.inL = true;
+		car.Direction();
+		Assert.Equal(2, car.lignePos);
+		car.Direction();
+		Assert.Equal(2, car.lignePos);
+		car.move = false;
+		car.Direction();
+		Assert.Equal(3, car.lignePos);
 	}
 
 	[Fact]

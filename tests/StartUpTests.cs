@@ -23,7 +23,8 @@ public class StartUpTests : SceneTest
 		Assert.Equal("1", Stored("0C3.txt"));
 		Assert.Equal(Bundled("questionsMS/art1/art1" + suffix), Stored("0.txt"));
 		Assert.Equal(Bundled("questionsMS/master0/master0" + suffix), Stored("80.txt"));
-		Assert.Equal(Bundled("noms/noms_eFR"), Stored("noms_eFR.txt"));
+		Assert.Equal(Bundled("questionsMS/animal1/animal1" + suffix), Stored("69.txt"));
+		Assert.Equal(Bundled("noms/noms" + suffix), Stored("noms" + suffix + ".txt"));
 		Assert.Equal(Bundled("localisation/localisation"), Stored("localisation.txt"));
 		Assert.Equal(Bundled("questionsMS/bonGeo/bonGeo" + suffix), Stored("bonGeo" + suffix + ".txt"));
 		Assert.Null(host.hub.villeREG);
@@ -78,11 +79,17 @@ public class StartUpTests : SceneTest
 		Assert.Equal("2", Stored("0C3.txt"));
 		Assert.Equal(host.fetch.data, Stored("C3.txt"));
 		Assert.StartsWith("(v2) ", Questions(Stored("C3.txt")));
+		host.fetch.BuildTextRegENG("3");
+		Assert.Equal("2", Stored("0C3.txt"));
 
 		File.WriteAllText(Path.Combine(Application.persistentDataPath, "C3.txt"), "kept");
 		Fetch(host, host.fetch.GetCircuitUpdate());
 		Assert.Equal("kept", host.fetch.data);
 		Assert.Equal("kept", Stored("C3.txt"));
+
+		// A server version whose data can't be had, and no local copy: no data, not the last file's.
+		Fetch(host, host.fetch.GetCachedData("https://downloads.example/quiz/noms/noms_V.txt", "https://downloads.example/quiz/none.txt", "none.txt"));
+		Assert.Null(host.fetch.data);
 	}
 
 	[Fact]
