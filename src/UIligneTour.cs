@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityScript.Lang;
 /// <summary>
 /// Holds the references for one lap row: background image, lap text and time text.
 /// </summary>

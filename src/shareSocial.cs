@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using VoxelBusters.NativePlugins;
-using Prelude = Boo.Lang.Runtime.RuntimeServices;
 
 [Serializable]
 public class shareSocial : MonoBehaviour
@@ -27,7 +26,7 @@ public class shareSocial : MonoBehaviour
     public virtual void FinishedSharing(eShareResult _result)
     {
         string message = "Finished sharing";
-        string messageFormatted = Prelude.op_Addition("Share Result = ", _result);
+        string messageFormatted = "Share Result = " + _result;
 
     }
 

@@ -1,5 +1,5 @@
-// Stand-in for the UnityScript runtime (UnityScript.Lang) and Boo's runtime services, which
-// compiled UnityScript code calls; no package serves them.
+// Stand-in for the UnityScript runtime (UnityScript.Lang), which compiled UnityScript code
+// calls; no package serves it.
 using System;
 using System.Collections.Generic;
 
@@ -29,13 +29,5 @@ namespace UnityScript.Lang
 	public static class UnityBuiltins
 	{
 		public static int parseInt (string value) { return int.Parse(value); }
-	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition (string left, object right) { return left + right; }
 	}
 }
