@@ -145,7 +145,6 @@ public class UI_elements : MonoBehaviour
 
 	public virtual void tours ()
 	{
-		bool og = true;
 		if(!finalT)
 		{
 			// The counter is 0 before the first line crossing; "1" is shown so the display never
@@ -159,7 +158,7 @@ public class UI_elements : MonoBehaviour
 				nbTours.text = player.currentCarTour.ToString();
 			}
 		}
-		if (finalT == og && !fin)
+		if (finalT == true && !fin)
 		{
 			nbToursImage.enabled = true;
 			nbTours.text = player.currentCarTour.ToString();
@@ -174,7 +173,6 @@ public class UI_elements : MonoBehaviour
 
 	public virtual IEnumerator RepVisuel (bool Brep, bool Mrep, bool xp, int nb)
 	{
-		bool og = true;
 		// Delays give a fixed order: wait, show texts for 0.8 s, flash the arrow for 0.075 s, then
 		// hide everything.
 		yield return new WaitForSeconds(0.5f);
@@ -193,13 +191,13 @@ public class UI_elements : MonoBehaviour
 			bonneRepText.GetComponent<Text>().text = "+2";
 		}
 		yield return new WaitForSeconds(0.8f);
-		if(Brep == og)
+		if(Brep == true)
 		{
 			// A right answer lights the up arrow and a wrong one lights the down arrow. If both
 			// flags are true, the down arrow wins.
 			Fleches(false, true);
 		}
-		if(Mrep == og)
+		if(Mrep == true)
 		{
 			Fleches(true, false);
 		}
@@ -208,7 +206,7 @@ public class UI_elements : MonoBehaviour
 		xpAdd.SetActive(false);
 		bonneRepText.SetActive(false);
 		mauvaiseRepText.SetActive(false);
-		if(xp == og)
+		if(xp == true)
 		{
 			// Experience runs only when xp is true, so points count only for answers that show the
 			// xp pop-up.
@@ -226,9 +224,7 @@ public class UI_elements : MonoBehaviour
 	//Affichage de la vitesse
 	public virtual void Gear ()
 	{
-		int ga = player.currentGear;
-				
-		numbGear.text = ga.ToString();
+		numbGear.text = player.currentGear.ToString();
 	}
 
 	public virtual void PreStartUI ()
@@ -236,7 +232,7 @@ public class UI_elements : MonoBehaviour
 		// Flag and map sprites share the name in infoPiste[14]; the map adds a "P" suffix. A
 		// missing file leaves the override null.
 		string fl = "images/" + hub.infoPiste[14];
-		Sprite spr = (Resources.Load<Sprite>(fl) as Sprite);
+		Sprite spr = Resources.Load<Sprite>(fl);
 		cTextTitre.text = hub.infoPiste[9].ToString();
 		drapImage.overrideSprite = spr;
 		cTextNomVille.text = hub.infoPiste[0];
@@ -251,7 +247,7 @@ public class UI_elements : MonoBehaviour
 	public virtual void PaysMap ()
 	{
 		string fl = "images/" + hub.infoPiste[14] + "P";
-		Sprite spr = (Resources.Load<Sprite>(fl) as Sprite);
+		Sprite spr = Resources.Load<Sprite>(fl);
 		paysMap.overrideSprite = spr;
 	}
 
@@ -299,15 +295,15 @@ public class UI_elements : MonoBehaviour
 		int total_seconds = ((int)(Mathf.Floor(time) + 0.01f));
 		int minuts = total_seconds / 60;
 		int second = (total_seconds % 60);
-		// The third field is hundredths, not milliseconds: 75.43 * 100 = 7543, and 7543 % 100 =
-		// 43, so the result is "01:15:43".
-		int miliseconds = ((int)(time * 100));
-		miliseconds = (miliseconds % 100);
+		// The third field is hundredths: 75.43 * 100 = 7543, and 7543 % 100 = 43, so the result
+		// is "01:15:43".
+		int hundredths = ((int)(time * 100));
+		hundredths = (hundredths % 100);
 		string result = String.Format("{0:00}:{1:00}:{2:00}", new object[]
 		{
 			minuts,
 			second,
-			miliseconds
+			hundredths
 		});
 		return result;
 	}
@@ -339,9 +335,8 @@ public class UI_elements : MonoBehaviour
 		// With bo true the overlay is switched off after 3 s and its alpha set to 0, so it does
 		// not block the view once the fade ends.
 		imageFadeINR.SetActive(!bo);
-		int a = 0;
 		Color tempC = imageFadeINR.GetComponent<Image>().color;
-		tempC.a = a;
+		tempC.a = 0;
 		imageFadeINR.GetComponent<Image>().color = tempC;
 	}
 

@@ -177,7 +177,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// Shows the right or wrong feedback, waits 0.8 s, flashes the matching arrow for 0.125 s, then
 	/// hides everything. The up arrow goes with a right answer and the down arrow with a wrong one.
 	/// </summary>
-	public virtual IEnumerator RepVisuel(System.Boolean Brep, System.Boolean Mrep, System.Boolean xprep, System.Int32 nb)
+	public virtual IEnumerator RepVisuel(bool Brep, bool Mrep, bool xprep, int nb)
 	{
 		gears.AudioON(gears.sonGearPlus);
 		bonneRepText.SetActive(Brep);
@@ -199,7 +199,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 		{
 			bonneRepText.GetComponent<Text>().text = "+1";
 		}
-		yield return new UnityEngine.WaitForSeconds(0.800000f);
+		yield return new UnityEngine.WaitForSeconds(0.8f);
 		if (Brep == true)
 		{
 			Fleches(false, true);
@@ -208,14 +208,14 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 		{
 			Fleches(true, false);
 		}
-		yield return new UnityEngine.WaitForSeconds(0.125000f);
+		yield return new UnityEngine.WaitForSeconds(0.125f);
 		Fleches(false, false);
 		xpAdd.SetActive(false);
 		bonneRepText.SetActive(false);
 		mauvaiseRepText.SetActive(false);
 	}
 	
-	public virtual void Fleches(System.Boolean bas, System.Boolean haut)
+	public virtual void Fleches(bool bas, bool haut)
 	{
 		fleche.enabled = haut;
 		flecheBas.enabled = bas;
@@ -223,11 +223,10 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	
 	public virtual void Gear()
 	{
-		System.Int32 tmpGear = player.currentGear;
-		numbGear1.text = tmpGear.ToString();
+		numbGear1.text = player.currentGear.ToString();
 	}
 	
-	public virtual void ShowPLTime(System.Boolean bo)
+	public virtual void ShowPLTime(bool bo)
 	{
 		finTime1.enabled = bo;
 		finTime1.text = raceM.tmpPl.ToString();
@@ -237,7 +236,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// For an automatic opponent the shown time is read from source.tempsToListe[7], not from the
 	/// race manager's recorded time.
 	/// </summary>
-	public virtual void ShowEnTime(System.Boolean bo)
+	public virtual void ShowEnTime(bool bo)
 	{
 		if (ennemi.automatic == false)
 		{
@@ -252,21 +251,20 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Despite the names, "minutes" first holds whole seconds and "seconds" holds whole minutes;
-	/// the format prints minutes, then seconds within the minute, then hundredths. For 75.37 the
+	/// The format prints minutes, then seconds within the minute, then hundredths. For 75.37 the
 	/// result is "01:15:37".
 	/// </summary>
-	public virtual System.String ChronoM(System.Single time)
+	public virtual string ChronoM(float time)
 	{
 		// The 0.01 is added after flooring, so it does not change the whole-second count for
 		// positive times.
-		int minutes = (System.Int32)(UnityEngine.Mathf.Floor(time) + 0.010000f);
-		int seconds = (int)(minutes / 60);
-		minutes %= 60;
+		int seconds = (int)(UnityEngine.Mathf.Floor(time) + 0.01f);
+		int minutes = seconds / 60;
+		seconds %= 60;
 		// Hundredths come from the full time, so 75.37 gives 7537 and then 37 after the modulo.
-		int milliseconds = (System.Int32)(time * 100);
-		milliseconds %= 100;
-		return string.Format("{0:00}:{1:00}:{2:00}", seconds, minutes, milliseconds);
+		int hundredths = (int)(time * 100);
+		hundredths %= 100;
+		return string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, hundredths);
 	}
 	
 	/// <summary>
@@ -282,7 +280,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 			// The new total is computed before the wait, so a change to xpPoints made during the
 			// wait is overwritten.
 			int tmpXP = infoP.xpPoints + gears.valeurP;
-			yield return new UnityEngine.WaitForSeconds(1.100000f);
+			yield return new UnityEngine.WaitForSeconds(1.1f);
 			pointX.text = tmpXP.ToString();
 			infoP.xpPoints = tmpXP;
 		}
@@ -396,7 +394,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 		}
 	}
 	
-	public virtual void VSMode(System.Boolean bo)
+	public virtual void VSMode(bool bo)
 	{
 		texJoueur7.SetActive(bo);
 		texJoueur8.SetActive(bo);
@@ -406,12 +404,12 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 		// value of 4 leaves both unchanged.
 		if (source.masterSeriesInfo[source.currentCourseMS].etatRec == 5)
 		{
-			texJoueur8.GetComponent<Text>().color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.500000f);
+			texJoueur8.GetComponent<Text>().color = new UnityEngine.Color(1, 1, 1, 0.5f);
 			texJoueur7.GetComponent<Text>().fontSize = 30;
 		}
 		if (source.masterSeriesInfo[source.currentCourseMS].etatRec <= 3)
 		{
-			texJoueur7.GetComponent<Text>().color = new UnityEngine.Color((float)1, (float)1, (float)1, 0.500000f);
+			texJoueur7.GetComponent<Text>().color = new UnityEngine.Color(1, 1, 1, 0.5f);
 			texJoueur8.GetComponent<Text>().fontSize = 30;
 		}
 		finale[9].SetActive(true);
@@ -422,11 +420,11 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// The overlay is deactivated after 2 s and its alpha is set to 0, so it does not block the
 	/// screen afterward.
 	/// </summary>
-	public virtual IEnumerator FadeIN(System.Boolean bo)
+	public virtual IEnumerator FadeIN(bool bo)
 	{
 		imageFadeINR.SetActive(bo);
 		imageFadeINR.GetComponent<UnityEngine.Animator>().SetBool("fadeIN", bo);
-		yield return new UnityEngine.WaitForSeconds((float)2);
+		yield return new UnityEngine.WaitForSeconds(2);
 		imageFadeINR.SetActive(!bo);
 		UnityEngine.Color fadeColor = imageFadeINR.GetComponent<Image>().color;
 		fadeColor.a = 0;
@@ -436,7 +434,7 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Here the Animator bool is the inverse of bo, so passing true plays the fade out.
 	/// </summary>
-	public virtual void FadeOUTRace(System.Boolean bo)
+	public virtual void FadeOUTRace(bool bo)
 	{
 		imageFadeINR.SetActive(bo);
 		imageFadeINR.GetComponent<UnityEngine.Animator>().SetBool("fadeIN", !bo);
@@ -445,11 +443,11 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Fades out, then after 2.1 s starts a fade-in again, so the overlay comes back to clear.
 	/// </summary>
-	public virtual IEnumerator FadeOUT(System.Boolean bo)
+	public virtual IEnumerator FadeOUT(bool bo)
 	{
 		imageFadeINR.SetActive(bo);
 		imageFadeINR.GetComponent<UnityEngine.Animator>().SetBool("fadeIN", !bo);
-		yield return new UnityEngine.WaitForSeconds(2.100000f);
+		yield return new UnityEngine.WaitForSeconds(2.1f);
 		StartCoroutine(FadeIN(true));
 	}
 	
@@ -459,15 +457,15 @@ public class UImasterS1 : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void ColorAddPlayer()
 	{
-		couleursP.Add(new UnityEngine.Color(0.130000f, 0.350000f, 0.740000f, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.430000f, 0.180000f, 0.940000f, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.910000f, 0.500000f, 0.110000f, (float)1));
-		couleursP.Add(new UnityEngine.Color((float)0, (float)0, (float)0, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.880000f, 0.350000f, 0.830000f, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.910000f, 0.100000f, 0.220000f, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.610000f, (float)1, 0.190000f, (float)1));
-		couleursP.Add(new UnityEngine.Color(0.190000f, 0.990000f, (float)1, (float)1));
-		couleursP.Add(new UnityEngine.Color((float)1, (float)1, (float)1, (float)1));
+		couleursP.Add(new UnityEngine.Color(0.13f, 0.35f, 0.74f, 1));
+		couleursP.Add(new UnityEngine.Color(0.43f, 0.18f, 0.94f, 1));
+		couleursP.Add(new UnityEngine.Color(0.91f, 0.5f, 0.11f, 1));
+		couleursP.Add(new UnityEngine.Color(0, 0, 0, 1));
+		couleursP.Add(new UnityEngine.Color(0.88f, 0.35f, 0.83f, 1));
+		couleursP.Add(new UnityEngine.Color(0.91f, 0.1f, 0.22f, 1));
+		couleursP.Add(new UnityEngine.Color(0.61f, 1, 0.19f, 1));
+		couleursP.Add(new UnityEngine.Color(0.19f, 0.99f, 1, 1));
+		couleursP.Add(new UnityEngine.Color(1, 1, 1, 1));
 	}
 	
 	/// <summary>
