@@ -633,15 +633,15 @@ public class Gears_Quest_Script : MonoBehaviour {
 		ch2Rep2textUI.text = B;
 	}
 
-	public void QuestSource (List<string> inL, int @base)
+	public void QuestSource (List<string> inL, int index)
 	{
-		question = inL [@base].Split ('#');
+		question = inL [index].Split ('#');
 		int ImageToDisplay = int.Parse (question[5]);
 		if (ImageToDisplay != 99) {
 			string pathImage = "images/" + question [6];
 			imageQuest.enabled = true;
 			ch3QuestionUI.enabled = false;
-			Sprite le = Resources.Load<Sprite>(pathImage) as Sprite;
+			Sprite le = Resources.Load<Sprite>(pathImage);
 			imageQuest.overrideSprite = le;
 		}
 		numQuest = int.Parse (question [4]);
@@ -918,23 +918,23 @@ public class Gears_Quest_Script : MonoBehaviour {
 		mathBout1.image.color = Color.white ;
 		mathBout2.image.color =  Color.white ;
 		mathBout3.image.color = Color.white ;
-		mathQuestionUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		mathQuestionUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		mathQuestionUI.enabled = info;
-		mathRep1textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		mathRep1textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		mathRep1textUI.enabled = info ;
 		mathBout1.image.enabled = info;
 		mathRep1textUI.fontSize = 45;
 		ColorBlock colorBlock1 = mathBout1.colors;
 		colorBlock1.normalColor = Color.white;
 		mathBout1.colors = colorBlock1;
-		mathRep2textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		mathRep2textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		mathRep2textUI.enabled = info;
 		mathBout2.image.enabled = info;
 		mathRep2textUI.fontSize = 45;
 		ColorBlock colorBlock2 = mathBout2.colors;
 		colorBlock2.normalColor = Color.white;
 		mathBout2.colors = colorBlock2;
-		mathRep3textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		mathRep3textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		mathRep3textUI.enabled =  info;
 		mathBout3.image.enabled = info;
 		mathRep3textUI.fontSize = 45;
@@ -951,19 +951,19 @@ public class Gears_Quest_Script : MonoBehaviour {
 		ch2Bout1.image.color = Color.white ;
 		ch2Bout2.image.color = Color.white ;
 
-		ch2QuestionUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch2QuestionUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ch2QuestionUI.enabled = info;
 		ch2Rep1textUI.enabled = info;
 		ch2Bout1.image.enabled = info;
 		ch2Rep1textUI.fontSize = 45;
-		ch2Rep1textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch2Rep1textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ColorBlock colorBlock1 = ch2Bout1.colors;
 		colorBlock1.normalColor = Color.white;
 		ch2Bout1.colors = colorBlock1;
 		ch2Rep2textUI.enabled = info;
 		ch2Bout2.image.enabled = info;
 		ch2Rep2textUI.fontSize = 45;
-		ch2Rep2textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch2Rep2textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ColorBlock colorBlock2 = ch2Bout2.colors;
 		colorBlock2.normalColor = Color.white;
 		ch2Bout2.colors = colorBlock2;
@@ -981,30 +981,30 @@ public class Gears_Quest_Script : MonoBehaviour {
 		ch3Bout1.image.color = Color.white;
 		ch3Bout2.image.color = Color.white;
 		ch3Bout3.image.color = Color.white;
-		ch3QuestionUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch3QuestionUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ch3QuestionUI.enabled = info;
 		ch3Rep1textUI.enabled = infoAll;
 		ch3Bout1.image.enabled = infoAll;
 		ch3Rep1textUI.fontSize = 40;
-		ch3Rep1textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch3Rep1textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ColorBlock colorBlock1 = ch3Bout1.colors;
 		colorBlock1.normalColor = Color.white;
 		ch3Bout1.colors = colorBlock1;
 		ch3Rep2textUI.enabled = infoAll;
 		ch3Bout2.image.enabled = infoAll;
 		ch3Rep2textUI.fontSize = 40;
-		ch3Rep2textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch3Rep2textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ColorBlock colorBlock2 = ch3Bout2.colors;
 		colorBlock2.normalColor = Color.white;
 		ch3Bout2.colors = colorBlock2;
 		ch3Rep3textUI.enabled = infoAll;
 		ch3Bout3.image.enabled = infoAll;
 		ch3Rep3textUI.fontSize = 40;
-		ch3Rep3textUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch3Rep3textUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ColorBlock colorBlock3 = ch3Bout3.colors;
 		colorBlock3.normalColor = Color.white;
 		ch3Bout3.colors = colorBlock3;
-		ch3QuestionImageUI.color = new Color (0.1f, 0.1f, 0.1f, (float)1);
+		ch3QuestionImageUI.color = new Color (0.1f, 0.1f, 0.1f, 1);
 		ch3QuestionImageUI.enabled = info2;
 		imageQuest.enabled = info2;
 		ch3Bout1Image.enabled = false;
@@ -1437,10 +1437,9 @@ public class Gears_Quest_Script : MonoBehaviour {
 
 	public void MiniBVisuel (float valeur)
 	{
-		float al = valeur;
 		Color qua;
 		qua = ui.boutMiniB.image.color;
-		qua.a = al;
+		qua.a = valeur;
 		ui.boutMiniB.image.color = qua;
 		ui.BBText.text = seqBonus.ToString ();
 
