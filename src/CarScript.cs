@@ -103,8 +103,8 @@ public class CarScript : MonoBehaviour
     {
            
 
-        limiteMax = 0.6f;
-        limiteMin = 0.05f;
+        limiteMax = ligneOUT;
+        limiteMin = ligneIN;
 
 
         
@@ -116,11 +116,11 @@ public class CarScript : MonoBehaviour
 
         // Exact float match, so any other starting forceM leaves lignePos at 0 until Ajustement
         // runs at the next node.
-        if(forceM == 0.05f)
+        if(forceM == ligneIN)
         lignePos = 1;
-        if(forceM == 0.2f)
+        if(forceM == ligneCentre)
         lignePos = 2;
-        if(forceM == 0.6f)
+        if(forceM == ligneOUT)
         lignePos = 3;
 
 
@@ -215,8 +215,8 @@ public class CarScript : MonoBehaviour
         if(lignePos == 1)
         {
         courbe = 0;
-        limiteMin = 0.05f;
-        limiteMax = 0.2f;
+        limiteMin = ligneIN;
+        limiteMax = ligneCentre;
         retourLigne = false;
             }
 
@@ -224,7 +224,7 @@ public class CarScript : MonoBehaviour
         { 
         if(!inL)
         {
-        limiteMin = 0.05f;
+        limiteMin = ligneIN;
         courbe = -0.125f;
         retourLigne = false;
         }
@@ -232,8 +232,8 @@ public class CarScript : MonoBehaviour
         if(inL == true )
         {
         courbe = 0;
-        limiteMin = 0.2f;
-        limiteMax = 0.6f;
+        limiteMin = ligneCentre;
+        limiteMax = ligneOUT;
         }
         }
 
@@ -263,7 +263,7 @@ public class CarScript : MonoBehaviour
         // courbe is forceM's rate per second (MultipleF). At 0.25 the move from 0.05 to limiteMax
         // 0.2 takes 0.6 s.
         courbe = 0.25f;
-        limiteMax = 0.2f;
+        limiteMax = ligneCentre;
         lignePos = 2;
         move = true;
         }
@@ -281,7 +281,7 @@ public class CarScript : MonoBehaviour
         if(!inL && !move && !retourLigne)
         {
         courbe = -0.25f;
-        limiteMin = 0.05f;
+        limiteMin = ligneIN;
         lignePos = 1;
         move = true;
         }
@@ -298,7 +298,7 @@ public class CarScript : MonoBehaviour
         {
         move = false;
         courbe = -0.175f;
-        limiteMin = 0.05f;
+        limiteMin = ligneIN;
         lignePos = 1;
         
         }
@@ -322,7 +322,7 @@ public class CarScript : MonoBehaviour
         if(inL == true && brakePower > 0 && !retourLigne)
         {
         courbe = 0.2f;
-        limiteMax = 0.6f;
+        limiteMax = ligneOUT;
         lignePos = 3;
         move = false;
         }
@@ -580,14 +580,10 @@ public class CarScript : MonoBehaviour
     /// </summary>
     public virtual void VoitureStop()
     {           
-        float tmpTorq = 0f;
-        int tmpGear = 0;
-
-
         EngineRPM = 0;
-        maxTorque = tmpTorq;
+        maxTorque = 0;
         brakePower = 500000;
-        currentGear = tmpGear;
+        currentGear = 0;
 
         courbe = 0.1f;
         limiteMax = 0.7f;
