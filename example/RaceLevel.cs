@@ -201,7 +201,6 @@ public partial class Host
 		var body = new GameObject("body");
 		body.transform.parent = go.transform;
 		var mesh = body.AddComponent<MeshFilter>().sharedMesh;
-		mesh.vertices = new Vector3[4];
 		mesh.uv = new[] { new Vector2(0, 0), new Vector2(0.25f, 0), new Vector2(0, 0.25f), new Vector2(0.25f, 0.25f) };
 		body.AddComponent<Renderer>();
 		body.AddComponent<textCar>().texture = new Texture2D { name = "carTexture" };

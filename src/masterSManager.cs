@@ -462,12 +462,9 @@ public class masterSManager : MonoBehaviour
 	
 	public virtual void MoyenneShift()
 	{
-		float prec;
 		// Running average of shift intervals. Example: moyenne 3 with a 1.4 s shift gives 2.2. The
 		// field starts at 3.
-		prec=(moyenne+precTime)/2;
-		
-		moyenne=prec;
+		moyenne=(moyenne+precTime)/2;
 		cars[0].GetComponent<CarScript>().moyenneSHIFT=moyenne+2;
 		
 		// Must record before precTime is reset, because VSmodeREC stores precTime as the interval.
@@ -741,10 +738,8 @@ public class masterSManager : MonoBehaviour
 	
 	public virtual void SetColors(int ordre, int colo)
 	{
-		Vector2[] uv= new Vector2[((MeshFilter)carsMat[ordre].GetComponent(typeof(MeshFilter))).mesh.vertices.Length];
-		// The allocated array is replaced by the mesh's own uv copy. Offsets are added to the
-		// current UVs, so calling this twice on one mesh shifts it twice.
-		uv=((MeshFilter)carsMat[ordre].GetComponent(typeof(MeshFilter))).mesh.uv;
+		// Offsets are added to the current UVs, so calling this twice on one mesh shifts it twice.
+		Vector2[] uv=carsMat[ordre].GetComponent<MeshFilter>().mesh.uv;
 		
 		for(int i=0; i<uv.Length;i++)
 		{
@@ -756,8 +751,7 @@ public class masterSManager : MonoBehaviour
 	
 	public virtual void SetColors2(int ordre, int colo)
 	{
-		Vector2[] uv= new Vector2[((MeshFilter)carsMat[ordre].GetComponent(typeof(MeshFilter))).mesh.vertices.Length];
-		uv=((MeshFilter)carsMat[ordre].GetComponent(typeof(MeshFilter))).mesh.uv;
+		Vector2[] uv=carsMat[ordre].GetComponent<MeshFilter>().mesh.uv;
 		
 		for(int i=0; i<uv.Length;i++)
 		{
@@ -790,8 +784,7 @@ public class masterSManager : MonoBehaviour
 	
 	public virtual void SetColorsCiel()
 	{
-		Vector2[] uv2= new Vector2[((MeshFilter)cielMatMS.GetComponent(typeof(MeshFilter))).mesh.vertices.Length];
-		uv2=((MeshFilter)cielMatMS.GetComponent(typeof(MeshFilter))).mesh.uv;
+		Vector2[] uv2=cielMatMS.GetComponent<MeshFilter>().mesh.uv;
 		
 		for(int i=0; i<uv2.Length;i++)
 		{

@@ -97,8 +97,7 @@ public class raceManager : MonoBehaviour {
 	/// moyenneSHIFT becomes 4.
 	/// </summary>
 	public virtual void MoyenneShift (){
-		var moy =(moyenne + precTime) / 2;
-		moyenne = moy;
+		moyenne = (moyenne + precTime) / 2;
 		cars[1].GetComponent<CarScript>().moyenneSHIFT = moyenne + 1.5f;
 		precTime = 0;
 	}
@@ -406,24 +405,18 @@ public class raceManager : MonoBehaviour {
 		// MeshFilter.mesh gives this object its own mesh copy, so the shift does not reach the
 		// shared asset. Example: couleur 2 gives offset (1,-2), so uv (0.25,0.5) becomes
 		// (1.25,-1.5).
-		var newUVs = new Vector2[(carsMat[0].GetComponent("MeshFilter") as  MeshFilter).mesh.vertices.Length];
-		newUVs = (carsMat[0].GetComponent("MeshFilter") as  MeshFilter).mesh.uv;
-		for (var ffg = 0; ffg < newUVs.Length; ffg++){
-			var a = newUVs[ffg];
-			a = new Vector2(newUVs[ffg].x + vectCol[transCol].x, newUVs[ffg].y + vectCol[transCol].y);
-			newUVs[ffg] = a;
+		var newUVs = carsMat[0].GetComponent<MeshFilter>().mesh.uv;
+		for (var i = 0; i < newUVs.Length; i++){
+			newUVs[i] = new Vector2(newUVs[i].x + vectCol[transCol].x, newUVs[i].y + vectCol[transCol].y);
 		}
 		carsMat[0].GetComponent<MeshFilter>().mesh.uv = newUVs;
 
 		// Entry i gets offset i; carsMat[0] gets (0,0) here so its colour shift stays, and the
 		// last entry is not shifted.
 		for (var i = 0; i < carsMat.Length - 1; i++){
-			var newUVsCar = new Vector2[(carsMat[i].GetComponent("MeshFilter") as  MeshFilter).mesh.vertices.Length];
-			newUVsCar = (carsMat[i].GetComponent("MeshFilter") as  MeshFilter).mesh.uv;
-			for (var fff = 0; fff < newUVsCar.Length; fff++){
-				var b = newUVsCar[fff];
-				b = new Vector2(newUVsCar[fff].x + vectCol[i].x, newUVsCar[fff].y + vectCol[i].y);
-				newUVsCar[fff] = b;
+			var newUVsCar = carsMat[i].GetComponent<MeshFilter>().mesh.uv;
+			for (var j = 0; j < newUVsCar.Length; j++){
+				newUVsCar[j] = new Vector2(newUVsCar[j].x + vectCol[i].x, newUVsCar[j].y + vectCol[i].y);
 			}
 			carsMat[i].GetComponent<MeshFilter>().mesh.uv = newUVsCar;
 		}

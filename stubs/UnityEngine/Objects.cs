@@ -79,12 +79,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent (string type)
-		{
-			foreach (var c in components) if (c.GetType().Name == type) return c;
-			return null;
-		}
-
 		public T GetComponentInParent<T> ()
 		{
 			for (Transform t = transform; t != null; t = t.parent) {
@@ -140,8 +134,6 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public bool CompareTag (string t) { return gameObject.CompareTag(t); }
 		public T GetComponent<T> () { return gameObject.GetComponent<T>(); }
-		public Component GetComponent (Type type) { return gameObject.GetComponent(type); }
-		public Component GetComponent (string type) { return gameObject.GetComponent(type); }
 		public T GetComponentInParent<T> () { return gameObject.GetComponentInParent<T>(); }
 		public T GetComponentInChildren<T> () { return gameObject.GetComponentInChildren<T>(); }
 		public void SendMessage (string method, object value = null) { gameObject.SendMessage(method, value); }

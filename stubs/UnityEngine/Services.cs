@@ -130,7 +130,6 @@ namespace UnityEngine
 
 	public class Mesh : Object
 	{
-		public Vector3[] vertices = new Vector3[0];
 		Vector2[] uvs = new Vector2[0];
 		// Like Unity, uv hands out and takes copies.
 		public Vector2[] uv { get { return (Vector2[])uvs.Clone(); } set { uvs = (Vector2[])value.Clone(); } }
@@ -143,7 +142,7 @@ namespace UnityEngine
 		// Like Unity, mesh gives this object its own copy of the shared mesh.
 		public Mesh mesh
 		{
-			get { return own ?? (own = new Mesh { vertices = sharedMesh.vertices, uv = sharedMesh.uv }); }
+			get { return own ?? (own = new Mesh { uv = sharedMesh.uv }); }
 			set { own = value; }
 		}
 	}
