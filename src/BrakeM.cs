@@ -21,7 +21,7 @@ public class BrakeM : MonoBehaviour {
 		// varies between races.
 		timeDiffOppo = new[] {-.00656f, -.00354f, -.00354f, -.00414f, -.00525f, -.00425f, -.00362f, -.009346f, -.002432f, -0.003286f, -0.00564f, -0.007174f };
 
-		ShufFLOATT(timeDiffOppo);
+		ShuffleFloat(timeDiffOppo);
 	}
 	
 	public void OnTriggerEnter ( Collider car ) {
@@ -85,16 +85,16 @@ public class BrakeM : MonoBehaviour {
 	
 	/// <summary>
 	/// Fisher-Yates shuffle done in place; the array passed in is changed and also returned. The
-	/// int Random.Range excludes agentlength, so r is always a valid index. An empty array is left
+	/// int Random.Range excludes len, so r is always a valid index. An empty array is left
 	/// as is.
 	/// </summary>
-	public float[] ShufFLOATT ( float[] data ) {
+	public float[] ShuffleFloat ( float[] data ) {
 		int r;
 		
-		int agentlength = data.Length;
+		int len = data.Length;
 		
-		for (var k = 0; k < agentlength; k++) {
-			r = UnityEngine.Random.Range(k,agentlength);
+		for (var k = 0; k < len; k++) {
+			r = UnityEngine.Random.Range(k,len);
 			
 			var swap = data[k];
 			data[k] = data[r];

@@ -60,8 +60,7 @@ public class CleanBoolStart : MonoBehaviour
 
 	public virtual void  Update ()
 	{
-		bool a = true;
-		if ((goScreen == a) && (fetch.gofetch == a)){
+		if ((goScreen == true) && (fetch.gofetch == true)){
 			Resources.UnloadUnusedAssets();
 			ShowLongDurationToast();
 			Application.LoadLevel(1);

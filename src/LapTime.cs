@@ -53,7 +53,7 @@ void OnTriggerExit(Collider coll)
       coll.GetComponentInParent<CarScript>().AIon = false;
       StartCoroutine(gears.gearModeQuestion(0.05f));
       gears.boutChange.SetActive(true);
-      ((UI_elements)ui.GetComponent(typeof(UI_elements))).showTime = true;
+      ui.showTime = true;
       }
 	  if(coll.GetComponentInParent<CarScript>().currentCarTour == podium)
 	  {

@@ -5,7 +5,6 @@ public class TriggerfreinUrgence : MonoBehaviour
 {
 public GameObject car;
 public float brakeUr;
-private float tmpMaxT;
 
 public float tmpTorque;
 
@@ -20,7 +19,6 @@ void OnTriggerEnter(Collider coll)
 	
 	tmpTorque = car.GetComponentInParent<CarScript>().maxTorque;
 	car.GetComponentInParent<CarScript>().maxTorque = 0;
-	car.GetComponentInParent<CarScript>().maxTorque = tmpMaxT;
 
 	
 	// Example: brakeUr 100 gives a brake of 1500, with drag raised to 1.5 while inside.

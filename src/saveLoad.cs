@@ -519,8 +519,7 @@ public class saveLoad : MonoBehaviour {
 		// regulier and masterS both true both blocks write, and with neither true nothing is
 		// written. For a series entry this writes pRP and VS only, so the stored etat and etatRec
 		// keep their earlier values.
-		bool s = true;
-		if (source.regulier == s) {
+		if (source.regulier == true) {
 			// currentCourse picks both the array slot and the key. Any value outside 0 to 25,
 			// negative ones included, matches no branch and writes nothing, with no exception.
 			// Example: currentCourse 7 writes raceInfo[7].playerPos to "7playerPos". The branch
@@ -556,7 +555,7 @@ public class saveLoad : MonoBehaviour {
 		
 		
 		
-		if (source.masterS == s) {
+		if (source.masterS == true) {
 			// currentCourseMS selects one of the series entries 0 to 80; any other value writes
 			// nothing. Example: currentCourseMS 42 writes "42pRP" and "42VS".
 			int S = source.currentCourseMS;
@@ -892,8 +891,7 @@ public class saveLoad : MonoBehaviour {
 		// Saves the race in progress together with its state. The dispatch is the same as in
 		// SavePos, but each series branch also writes etat and etatRec. After a series race
 		// changes state, this is the method that stores the new state; SavePos alone does not.
-		bool s = true;
-		if (source.regulier == s) {
+		if (source.regulier == true) {
 			// The same rule as in SavePos applies: currentCourse outside 0 to 25 writes nothing,
 			// and the top branch needs raceInfo[25] to exist.
 			int a = source.currentCourse;
@@ -927,7 +925,7 @@ public class saveLoad : MonoBehaviour {
 		
 		
 		
-		if (source.masterS == s) {
+		if (source.masterS == true) {
 			// For index S, four keys are written: "{S}etat", "{S}pRP", "{S}VS" and "{S}etatRec".
 			// Example: S equal to 3 writes "3etat", "3pRP", "3VS" and "3etatRec". Values of S
 			// outside 0 to 80 write nothing.

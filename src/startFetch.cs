@@ -618,17 +618,17 @@ public class startFetch : MonoBehaviour{
 	/// English.
 	/// </summary>
 	public virtual void SetMSnames(){
-		int tmp = 0;
+		int offset = 0;
 		if(loc.langue == 0)
-			tmp = 0;
+			offset = 0;
 		if(loc.langue == 1)
-			tmp = 40;
+			offset = 40;
 
 		for(int m = 0; m < 7; m++){
 			int numb = source.masterSeriesInfo[source.currentCourseMS].namesList[m];
 			string[] tmpNoms = hub.noms.Split(new char[]{'\n'});
-			// numb+tmp must be below the line count of hub.noms, or this throws.
-			string namePassage = tmpNoms[numb+tmp];
+			// numb+offset must be below the line count of hub.noms, or this throws.
+			string namePassage = tmpNoms[numb+offset];
 			source.nomsListe[m] = namePassage;
 		}
 	}
