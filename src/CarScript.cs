@@ -465,8 +465,8 @@ public class CarScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Projects the car onto the segment from the current node to the next. ccc is its distance
-    /// along that segment. Example: nodes (0,0,0) to (0,0,10) with the car at z 4 gives ccc 4, so
+    /// Projects the car onto the segment from the current node to the next. distP is its distance
+    /// along that segment. Example: nodes (0,0,0) to (0,0,10) with the car at z 4 gives distP 4, so
     /// the dummy goes to z 14.
     /// </summary>
     public virtual void UpdateDum()
@@ -479,22 +479,20 @@ public class CarScript : MonoBehaviour
          length = path.nodes[ob].position - path.nodes[currentPathObj].position;
 
          float distA = Vector3.Distance(path.nodes[ob].position, path.nodes[currentPathObj].position);
-            float distD = Vector3.Distance(path.nodes[currentPathObj].position, this.transform.position);
             float V2Magnitude = length.magnitude;
 
             // Two nodes in a row must not share a position, or this divides by zero.
             lengthMov = length / V2Magnitude;
 
-            float ccc = Vector3.Dot(lengthMov, this.transform.position - path.nodes[currentPathObj].position);
-            float ccd = 1 - distD / ccc;
+            float distP = Vector3.Dot(lengthMov, this.transform.position - path.nodes[currentPathObj].position);
         
-        dummyPosRef.position = path.nodes[currentPathObj+1].position + ccc * lengthMov ;
+        dummyPosRef.position = path.nodes[currentPathObj+1].position + distP * lengthMov ;
          carotte.position = Vector3.Lerp (newPoint, newPoint2, TforceM); 
          
 
             // Once the projection passes the next node, the car moves on to it and re-reads its
             // lane.
-            if (ccc > distA)
+            if (distP > distA)
             {
                  currentPathObj = currentPathObj + 1;
                  retour = retour - 1;

@@ -32,8 +32,6 @@ using System.Collections;
          float myAngle = transform.eulerAngles.y;
          float myHeight = transform.position.y;
      
-         float zoomF = 0.3f;
-     
          myAngle = Mathf.LerpAngle (myAngle, wantedAngle, rotationDamping * Time.deltaTime);
          myHeight = Mathf.Lerp (myHeight, wantedHeight, heightDamping * Time.deltaTime);
          

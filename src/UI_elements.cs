@@ -299,12 +299,7 @@ public class UI_elements : MonoBehaviour
 		// is "01:15:43".
 		int hundredths = ((int)(time * 100));
 		hundredths = (hundredths % 100);
-		string result = String.Format("{0:00}:{1:00}:{2:00}", new object[]
-		{
-			minuts,
-			second,
-			hundredths
-		});
+		string result = String.Format("{0:00}:{1:00}:{2:00}", minuts, second, hundredths);
 		return result;
 	}
 
